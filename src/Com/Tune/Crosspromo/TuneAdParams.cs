@@ -133,6 +133,41 @@ namespace Com.Tune.Crosspromo
 		protected TuneAdParams (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		static IntPtr id_ctor_Ljava_lang_String_Lcom_mobileapptracker_MATParameters_Lcom_tune_crosspromo_TuneAdMetadata_Lcom_tune_crosspromo_TuneAdOrientation_I;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.tune.crosspromo']/class[@name='TuneAdParams']/constructor[@name='TuneAdParams' and count(parameter)=5 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.mobileapptracker.MATParameters'] and parameter[3][@type='com.tune.crosspromo.TuneAdMetadata'] and parameter[4][@type='com.tune.crosspromo.TuneAdOrientation'] and parameter[5][@type='int']]"
+		[Register (".ctor", "(Ljava/lang/String;Lcom/mobileapptracker/MATParameters;Lcom/tune/crosspromo/TuneAdMetadata;Lcom/tune/crosspromo/TuneAdOrientation;I)V", "")]
+		public unsafe TuneAdParams (string p0, global::MobileAppTracking.MATParameters p1, global::Com.Tune.Crosspromo.TuneAdMetadata p2, global::Com.Tune.Crosspromo.TuneAdOrientation p3, int p4)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue[] __args = new JValue [5];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				__args [3] = new JValue (p3);
+				__args [4] = new JValue (p4);
+				if (GetType () != typeof (TuneAdParams)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;Lcom/mobileapptracker/MATParameters;Lcom/tune/crosspromo/TuneAdMetadata;Lcom/tune/crosspromo/TuneAdOrientation;I)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;Lcom/mobileapptracker/MATParameters;Lcom/tune/crosspromo/TuneAdMetadata;Lcom/tune/crosspromo/TuneAdOrientation;I)V", __args);
+					return;
+				}
+
+				if (id_ctor_Ljava_lang_String_Lcom_mobileapptracker_MATParameters_Lcom_tune_crosspromo_TuneAdMetadata_Lcom_tune_crosspromo_TuneAdOrientation_I == IntPtr.Zero)
+					id_ctor_Ljava_lang_String_Lcom_mobileapptracker_MATParameters_Lcom_tune_crosspromo_TuneAdMetadata_Lcom_tune_crosspromo_TuneAdOrientation_I = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;Lcom/mobileapptracker/MATParameters;Lcom/tune/crosspromo/TuneAdMetadata;Lcom/tune/crosspromo/TuneAdOrientation;I)V");
+				SetHandle (
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_Lcom_mobileapptracker_MATParameters_Lcom_tune_crosspromo_TuneAdMetadata_Lcom_tune_crosspromo_TuneAdOrientation_I, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_Lcom_mobileapptracker_MATParameters_Lcom_tune_crosspromo_TuneAdMetadata_Lcom_tune_crosspromo_TuneAdOrientation_I, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 		static Delegate cb_getRefs;
 #pragma warning disable 0169
 		/// <summary>
