@@ -1,6 +1,7 @@
 // Stands in for the Java classes of the Android device that the SDK's Java side uses.
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 
@@ -57,6 +58,7 @@ namespace org.json
 {
 	public class JSONObject
 	{
+		static readonly JsonSerializerOptions text = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 		readonly JsonObject values;
 
 		public JSONObject () => values = new JsonObject ();
@@ -69,6 +71,6 @@ namespace org.json
 			return this;
 		}
 
-		public override string ToString () => values.ToJsonString ();
+		public override string ToString () => values.ToJsonString (text);
 	}
 }
