@@ -11,7 +11,7 @@ namespace Android.Runtime
 	public static class JNIEnv
 	{
 		// Type is the Java-side class of that name, null where there is none (interfaces, java/lang/Object).
-		sealed class JavaClass { public string Name; public Type Type; }
+		sealed class JavaClass { public Type Type; }
 		sealed class MemberId { public JavaClass Class; public string Name, Signature; }
 
 		const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
@@ -45,7 +45,7 @@ namespace Android.Runtime
 		public static IntPtr FindClass (string name, ref IntPtr cached)
 		{
 			if (cached == IntPtr.Zero)
-				cached = NewRef (new JavaClass { Name = name, Type = JavaType (name) });
+				cached = NewRef (new JavaClass { Type = JavaType (name) });
 			return cached;
 		}
 

@@ -3,7 +3,7 @@ using System;
 
 namespace Android.Runtime
 {
-	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Field)]
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property)]
 	public sealed class RegisterAttribute : Attribute
 	{
 		public RegisterAttribute (string name) => Name = name;
