@@ -120,7 +120,9 @@ namespace MobileAppTracking
 			Android.Runtime.JNIEnv.DeleteLocalRef(instance);
 
 			// This copies the Java byte array into a new managed array.
-			return JNIEnv.GetArray<byte>(retVal);
+			byte[] result = JNIEnv.GetArray<byte>(retVal);
+			Android.Runtime.JNIEnv.DeleteLocalRef(retVal);
+			return result;
 		}
 		
 		/// <summary>

@@ -1,4 +1,9 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Reflection;
 using System.Text;
+using Android.Runtime;
 using Android.App;
 using MobileAppTracking;
 using Xunit;
@@ -13,6 +18,10 @@ public class MATUtilsTests
 		Assert.Equal ("ba7816bf8f01cfea414140de5dae2223b00361a396177a9cb410ff61f20015ad", MATUtils.sha256 ("abc"));
 		Assert.Equal ("00abff", MATUtils.bytesToHex (new byte [] { 0x00, 0xab, 0xff }));
 		Assert.Equal (new byte [] { 0x00, 0xab, 0xff }, MATUtils.hexToBytes ("00abff"));
+		// The Java array that hexToBytes gets back is released, so no local reference is left behind.
+		var bytes = MATUtils.hexToBytes ("5eedc0de");
+		var javaObjects = (ConcurrentDictionary<IntPtr, object>) typeof (JNIEnv).GetField ("table", BindingFlags.NonPublic | BindingFlags.Static).GetValue (null);
+		Assert.DoesNotContain (javaObjects.Values, value => value is byte[] array && array.SequenceEqual (bytes));
 	}
 
 	[Fact]
