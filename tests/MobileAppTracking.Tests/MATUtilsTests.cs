@@ -3,8 +3,8 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using Android.Runtime;
 using Android.App;
+using Android.Runtime;
 using MobileAppTracking;
 using Xunit;
 
