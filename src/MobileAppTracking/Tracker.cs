@@ -59,7 +59,6 @@ namespace MobileAppTracking {
 
 		static Delegate cb_onReceive_Landroid_content_Context_Landroid_content_Intent_;
 		static IntPtr id_onReceive_Landroid_content_Context_Landroid_content_Intent_;
-		static Action<IntPtr, IntPtr, IntPtr, IntPtr> cb_onReceive_action;
 #pragma warning disable 0169
 		static Delegate GetOnReceive_Landroid_content_Context_Landroid_content_Intent_Handler ()
 		{

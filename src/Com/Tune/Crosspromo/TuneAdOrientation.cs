@@ -83,7 +83,6 @@ namespace Com.Tune.Crosspromo
 		/// </summary>
 		internal TuneAdOrientation (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-		static IntPtr id_forValue_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.tune.crosspromo']/class[@name='TuneAdOrientation']/method[@name='value' and count(parameter)=0]"
 		[Register ("value", "()Ljava/lang/String;", "")]
 		public unsafe string Value ()
@@ -95,7 +94,6 @@ namespace Com.Tune.Crosspromo
 			return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_value), JniHandleOwnership.TransferLocalRef);
 		}
 
-		static IntPtr id_valueOf_Ljava_lang_String_;
 		static IntPtr id_value;
 		static IntPtr id_values;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.tune.crosspromo']/class[@name='TuneAdOrientation']/method[@name='values' and count(parameter)=0]"
